@@ -398,4 +398,310 @@ namespace Lorvator.Plugin.BlackBoard.BbCourseMembership {
             return false;
         }
     }
+    
+    /// <remarks/>
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://coursemembership.ws.blackboard/xsd")]
+    public partial class CourseMembershipVO {
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string courseId { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string id { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string roleId { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string userId { get; set; }
+    }
+    
+    /// <remarks/>
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://coursemembership.ws.blackboard/xsd")]
+    public partial class MembershipFilter {
+        
+        /// <remarks/>
+        [XmlElement("userIds", IsNullable=true)]
+        public string[] userIds { get; set; }
+    }
+    
+    /// <remarks/>
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://coursemembership.ws.blackboard/xsd")]
+    public partial class GroupMembershipVO {
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string courseMembershipId { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string groupId { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string groupMembershipId { get; set; }
+    }
+    
+    /// <remarks/>
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://coursemembership.ws.blackboard/xsd")]
+    public partial class VersionVO {
+        
+        /// <remarks/>
+        public long version { get; set; }
+        
+        /// <remarks/>
+        [XmlIgnore()]
+        public bool versionSpecified { get; set; }
+    }
+    
+    /// <remarks/>
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://coursemembership.ws.blackboard/xsd")]
+    public partial class CourseMembershipRoleVO {
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string courseRoleDescription { get; set; }
+        
+        /// <remarks/>
+        [XmlElement(IsNullable=true)]
+        public string roleIdentifier { get; set; }
+    }
+    
+    /// <remarks/>
+    public delegate void initializeCourseMembershipWSCompletedEventHandler(object sender, initializeCourseMembershipWSCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class initializeCourseMembershipWSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal initializeCourseMembershipWSCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool @return {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public bool returnSpecified {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void saveCourseMembershipCompletedEventHandler(object sender, saveCourseMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class saveCourseMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal saveCourseMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void getCourseMembershipCompletedEventHandler(object sender, getCourseMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class getCourseMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal getCourseMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public CourseMembershipVO[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CourseMembershipVO[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void saveGroupMembershipCompletedEventHandler(object sender, saveGroupMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class saveGroupMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal saveGroupMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void getServerVersionCompletedEventHandler(object sender, getServerVersionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class getServerVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal getServerVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public VersionVO Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((VersionVO)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void deleteCourseMembershipCompletedEventHandler(object sender, deleteCourseMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class deleteCourseMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal deleteCourseMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void deleteGroupMembershipCompletedEventHandler(object sender, deleteGroupMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class deleteGroupMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal deleteGroupMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void getGroupMembershipCompletedEventHandler(object sender, getGroupMembershipCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class getGroupMembershipCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal getGroupMembershipCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public GroupMembershipVO[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((GroupMembershipVO[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void getCourseRolesCompletedEventHandler(object sender, getCourseRolesCompletedEventArgs e);
+    
+    /// <remarks/>
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class getCourseRolesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal getCourseRolesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public CourseMembershipRoleVO[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((CourseMembershipRoleVO[])(this.results[0]));
+            }
+        }
+    }
 }
