@@ -24,6 +24,21 @@ namespace Lorvator.Plugin.BlackBoard.Tests
 		}
 
 		[Fact]
+		public void KeepsGroupMembershipsAndAnswersRolesAndVersion()
+		{
+			CourseMembershipWS ws = client();
+			string id = ws.saveGroupMembership("_1_1", new[] { new GroupMembershipVO { courseMembershipId = "_3_1", groupId = "_1_1" } })[0];
+			Assert.Equal(new[] { "_1_1 _2_1", id + " _3_1" }, ws.getGroupMembership("_1_1", new MembershipFilter()).Select(g => g.groupMembershipId + " " + g.courseMembershipId));
+			Assert.Equal(new[] { "_1_1" }, ws.getGroupMembership("_1_1", new MembershipFilter { userIds = new[] { "_2_1" } }).Select(g => g.groupMembershipId));
+			Assert.Equal(new[] { id }, ws.deleteGroupMembership("_1_1", new[] { id }));
+			Assert.Single(ws.getGroupMembership("_1_1", new MembershipFilter()));
+
+			Assert.Equal(new[] { "Student" }, ws.getCourseRoles(new[] { "S" }).Select(r => r.courseRoleDescription));
+			Assert.Equal(2, ws.getCourseRoles(new string[0]).Length);
+			Assert.True(ws.getServerVersion(new VersionVO()).version > 0);
+		}
+
+		[Fact]
 		public void GetsTheMembershipsAsynchronously()
 		{
 			SynchronizationContext.SetSynchronizationContext(null);
