@@ -44,7 +44,7 @@ namespace Lorvator.Plugin.BlackBoard
 			foreach (SettingsPropertyValue value in values)
 			{
 				if (isUserScoped(value.Property))
-					saved.SetElementValue(value.Name, value.SerializedValue ?? "");
+					saved.SetElementValue(value.Name, value.SerializedValue);
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
 			saved.Save(FilePath);
