@@ -460,10 +460,6 @@ namespace Lorvator.Plugin.BlackBoard.BbCourseMembership {
         
         /// <remarks/>
         public long version { get; set; }
-        
-        /// <remarks/>
-        [XmlIgnore()]
-        public bool versionSpecified { get; set; }
     }
     
     /// <remarks/>
