@@ -110,9 +110,8 @@ namespace BlackBoardServer
 						new XAttribute("methods", string.Join(" ", Values(request, "requiredToolMethods")))));
 					return new List<object>();
 				case "Context.WS:loginTool":
-					if (!Data.Elements("tool").Any(t => (string)t.Attribute("clientVendorId") == Arg(request, "clientVendorId")
-							&& (string)t.Attribute("clientProgramId") == Arg(request, "clientProgramId")
-							&& (string)t.Attribute("password") == Arg(request, "password")))
+					if (!Items("tool").Any(t => Attr(t, "clientVendorId") == Arg(request, "clientVendorId")
+							&& Attr(t, "clientProgramId") == Arg(request, "clientProgramId") && Attr(t, "password") == Arg(request, "password")))
 						throw new Exception("[Context.WS001]Invalid user/password or session does not exist");
 					sessions[session] = true;
 					return new List<object> { true };
@@ -141,10 +140,9 @@ namespace BlackBoardServer
 				case "Gradebook.WS:saveColumns":
 					return Save("column", "id", All(request, "columns"), courseId);
 				case "Gradebook.WS:deleteColumns":
-					List<XElement> columns = Items("column").Where(c => Attr(c, "courseId") == courseId && Values(request, "ids").Contains(Attr(c, "id"))).ToList();
-					Items("score").Where(s => columns.Any(c => Attr(c, "id") == Attr(s, "columnId"))).Remove();
-					columns.Remove();
-					return columns.Select(c => Attr(c, "id")).ToList<object>();
+					List<object> removed = Delete(Items("column").Where(c => Attr(c, "courseId") == courseId), "id", Values(request, "ids"));
+					Items("score").Where(s => removed.Contains(Attr(s, "columnId"))).Remove();
+					return removed;
 				case "Gradebook.WS:saveGrades":
 					foreach (XElement grade in All(request, "grades"))
 					{
