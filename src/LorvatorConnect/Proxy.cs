@@ -450,7 +450,7 @@ namespace Lorvator.Plugin.BlackBoard
 					ScoreVO[] score = grades.getGrades(courseID, filter);
 
 					//Add the scores to the dictionary
-					if (!results.ContainsKey(fullName) && score != null && score[0] != null)
+					if (!results.ContainsKey(fullName) && score != null && score.Length > 0 && score[0] != null)
 					{
 						results.Add(fullName, score[0].manualScore.ToString());
 					}
