@@ -18,6 +18,7 @@ namespace Lorvator.Plugin.BlackBoard.Tests
 	{
 		protected readonly Server server;
 		protected readonly string url;
+		protected static string SettingsFile { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Lorvator", "BlackBoard.config"); } }
 
 		static Harness()
 		{

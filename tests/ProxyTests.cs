@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -98,9 +99,20 @@ namespace Lorvator.Plugin.BlackBoard.Tests
 			Assert.StartsWith("Cannot log in to BlackBoard.", message);
 			SettingsProperties.Settings.Default.Reload();
 			Assert.Equal("proxy-secret", SettingsProperties.Settings.Default.password);
+			Assert.DoesNotContain("proxy-secret", File.ReadAllText(SettingsFile));
 			Assert.Equal(url, SettingsProperties.Settings.Default.serverURL);
 			Assert.True(SettingsProperties.Settings.Default.isSetup);
 			Assert.True(new Proxy().CanLogIn);
+		}
+
+		[Fact]
+		public void SetLoginWithoutRememberLogsInButSavesNoPassword()
+		{
+			bool set = false;
+			AsUser(() => set = new Proxy().setLogin(), dialog => fill(dialog, "proxy-secret", false));
+			Assert.True(set);
+			SettingsProperties.Settings.Default.Reload();
+			Assert.Equal("", SettingsProperties.Settings.Default.password);
 		}
 
 		[Fact]
@@ -117,12 +129,12 @@ namespace Lorvator.Plugin.BlackBoard.Tests
 			Assert.Equal("unchanged", SettingsProperties.Settings.Default.password);
 		}
 
-		private void fill(Form dialog, string password)
+		private void fill(Form dialog, string password, bool remember = true)
 		{
 			dialog.Controls.Find("serverURL", true)[0].Text = url;
 			dialog.Controls.Find("userName", true)[0].Text = "instructor";
 			dialog.Controls.Find("password", true)[0].Text = password;
-			((CheckBox)dialog.Controls.Find("remember", true)[0]).Checked = true;
+			((CheckBox)dialog.Controls.Find("remember", true)[0]).Checked = remember;
 			((Button)dialog.Controls.Find("ok", true)[0]).PerformClick();
 		}
 	}

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Xml.Linq;
 using Xunit;
 using SettingsProperties = Lorvator.Plugin.BlackBoard.Properties;
@@ -16,10 +14,9 @@ namespace Lorvator.Plugin.BlackBoard.Tests
 			SettingsProperties.Settings.Default.Save();
 
 			//An application-scoped value in the file is not read
-			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Lorvator", "BlackBoard.config");
-			XElement saved = XElement.Load(file);
+			XElement saved = XElement.Load(SettingsFile);
 			saved.SetElementValue("Lorvator_Plugin_BlackBoard_BbContext_Context_WS", "http://elsewhere.example/Context.WS");
-			saved.Save(file);
+			saved.Save(SettingsFile);
 
 			SettingsProperties.Settings settings = new SettingsProperties.Settings();
 			settings.Reload();

@@ -45,10 +45,12 @@ namespace Lorvator.Plugin.BlackBoard
 		{
 			Properties.Settings.Default.serverURL = serverURL.Text;
 			Properties.Settings.Default.userName = userName.Text;
-			Properties.Settings.Default.password = password.Text;
+			//The password is saved only when the user asks to be remembered; this login uses it all the same
+			Properties.Settings.Default.password = remember.Checked ? password.Text : "";
 			Properties.Settings.Default.remember = remember.Checked;
 			Properties.Settings.Default.isSetup = true;
 			Properties.Settings.Default.Save();
+			Properties.Settings.Default.password = password.Text;
 		}
 	}
 }
