@@ -142,11 +142,11 @@ namespace Lorvator.Plugin.BlackBoard
 				context.RequestSoapContext.Security.Tokens.Add(usernametoken);
 
 				//Login the tool, and capture the response
-				bool nosession;
+				bool loginSucceeded;
 				bool forceluiLogin;
-				context.loginTool(SettingsProperties.Settings.Default.password, "Lorvator", "BlackBoard Proxy", "", expectedLife, true, out nosession, out forceluiLogin);
+				context.loginTool(SettingsProperties.Settings.Default.password, "Lorvator", "BlackBoard Proxy", "", expectedLife, true, out loginSucceeded, out forceluiLogin);
 
-				loggedIn = nosession;
+				loggedIn = loginSucceeded;
 			}
 			catch (System.Web.Services.Protocols.SoapException soape)
 			{
@@ -475,7 +475,7 @@ namespace Lorvator.Plugin.BlackBoard
 				if (!loggedIn)
 					login();
 
-				bool xbxfullaccess;
+				bool invalidUser;
 				bool invalidSession = true;
 				//Create a reference to the object
 				grades = new GradebookWS();
@@ -485,7 +485,7 @@ namespace Lorvator.Plugin.BlackBoard
 				grades.RequestSoapContext.Security.Tokens.Add(usernametoken);
 
 				//Use the given context
-				grades.initializeGradebookWS(true, true, out xbxfullaccess, out invalidSession);
+				grades.initializeGradebookWS(true, true, out invalidUser, out invalidSession);
 
 				//Setup the data for the new column
 				ColumnVO column = new ColumnVO();
@@ -530,7 +530,7 @@ namespace Lorvator.Plugin.BlackBoard
 				if (!loggedIn)
 					login();
 
-				bool xbxfullaccess;
+				bool invalidUser;
 				bool invalidSession = true;
 				//Create a reference to the object
 				grades = new GradebookWS();
@@ -540,7 +540,7 @@ namespace Lorvator.Plugin.BlackBoard
 				grades.RequestSoapContext.Security.Tokens.Add(usernametoken);
 
 				//Use the given context
-				grades.initializeGradebookWS(true, true, out xbxfullaccess, out invalidSession);
+				grades.initializeGradebookWS(true, true, out invalidUser, out invalidSession);
 
 				//Delete the column and check for success - returns an element with the column ID if success
 				string[] idList;
@@ -568,13 +568,13 @@ namespace Lorvator.Plugin.BlackBoard
 					login();
 
 				//Prepare a few things
-				bool xbxfullaccess;
+				bool invalidUser;
 				bool invalidSession = true;
 				grades = new GradebookWS();
 				grades.Url = SettingsProperties.Settings.Default.serverURL + "Gradebook.WS";
 				grades.RequestSoapContext.Security.Tokens.Add(usernametoken);
 
-				grades.initializeGradebookWS(true, true, out xbxfullaccess, out invalidSession);
+				grades.initializeGradebookWS(true, true, out invalidUser, out invalidSession);
 
 				//Setup the columns we need to update
 				ScoreFilter filter = new ScoreFilter();
@@ -606,9 +606,9 @@ namespace Lorvator.Plugin.BlackBoard
 				}
 
 				//Save the grades in the column
-				string[] results2;
-				results2 = grades.saveGrades(courseID, buffer, false, true);
-				if (results2.Length == results.Participants.Count)
+				string[] savedIDs;
+				savedIDs = grades.saveGrades(courseID, buffer, false, true);
+				if (savedIDs.Length == results.Participants.Count)
 					success = true;
 			}
 			catch (Exception e)
